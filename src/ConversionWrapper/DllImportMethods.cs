@@ -5,8 +5,7 @@ namespace ConversionWrapper
 {
     internal static class AES
     {
-        public const int ENCRYPT = 0x20;
-        public const int DECRYPT = 0x10;
+        public const int ENCRYPT = 0x20, DECRYPT = 0x10;
     }
 
     internal static class DllImportMethods
