@@ -31,7 +31,7 @@ namespace ConversionWrapper
             var len = input.Length;
             outputPt = DllImportMethods.CallGetString(input, revert, ref len);
             output = Marshal.PtrToStringAnsi(outputPt, len);
-            DllImportMethods.CallgoToFreeAll(outputPt);
+            DllImportMethods.CallGoToFreeAll(outputPt);
             if (output == null)
             {
                 throw new ContextMarshalException("获取结果失败：返回值为 no!");
@@ -45,10 +45,10 @@ namespace ConversionWrapper
         private static byte[] CryptoMethod(byte[] input, bool revert, int length)
         {
             byte[] output = null;
-            var retPt = DllImportMethods.CallGetString(input, revert, input.Length);
+            var retPt = DllImportMethods.CallGetBytes(input, revert, input.Length);
             output = new byte[length];
             Marshal.Copy(retPt, output, 0x0, length);
-            DllImportMethods.CallgoToFreeAll(retPt);
+            DllImportMethods.CallGoToFreeAll(retPt);
             return output;
         }
     }

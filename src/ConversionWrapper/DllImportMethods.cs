@@ -14,9 +14,9 @@ namespace ConversionWrapper
         public static extern IntPtr CallGetString(string input, bool revert, ref int len);
 
         [DllImport("Conversion.dll", EntryPoint = "GetBytes")]
-        public static extern IntPtr CallGetString(byte[] input, bool revert, int len);
+        public static extern IntPtr CallGetBytes(byte[] input, bool revert, int len);
 
         [DllImport("Conversion.dll", EntryPoint = "goToFreeAll")]
-        public static extern void CallgoToFreeAll(IntPtr ptr);
+        public static extern void CallGoToFreeAll(IntPtr ptr);
     }
 }
