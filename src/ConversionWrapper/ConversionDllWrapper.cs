@@ -9,8 +9,7 @@ namespace ConversionWrapper
     {
         public static string Convert(byte[] input)
         {
-            var _input = CryptoMethod(input, true, AES.ENCRYPT);
-            return _input.ParseByteArrayToHexString();
+            return CryptoMethod(input, true, AES.ENCRYPT).ParseByteArrayToHexString();
         }
 
         public static byte[] DeConvert(string input)
@@ -47,7 +46,7 @@ namespace ConversionWrapper
             byte[] output = null;
             var retPt = DllImportMethods.CallGetBytes(input, revert, input.Length);
             output = new byte[length];
-            Marshal.Copy(retPt, output, 0x0, length);
+            Marshal.Copy(retPt, output, 0, length);
             DllImportMethods.CallGoToFreeAll(retPt);
             return output;
         }
